@@ -17,9 +17,11 @@ class ValentinesProposal
         while (true)
         {
             Console.Write("\nEnter your choice (1/2): ");
-            // At end of input ReadLine returns null, which matches neither choice, so the loop
-            // keeps printing the retry prompt and never ends.
             string choice = Console.ReadLine();
+            if (choice == null)
+            {
+                break;
+            }
 
             // The comparison is exact, so input like " 1" or "1 " falls through to the retry
             // message.

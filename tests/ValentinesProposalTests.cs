@@ -40,4 +40,14 @@ public class ValentinesProposalTests
         Assert.True(question < retry && retry < oops && oops < yay, output);
         Assert.Equal(0, exitCode);
     }
+
+    [Fact]
+    public void ClosedInputEndsTheProgram()
+    {
+        (string output, int exitCode) = Run("");
+
+        Assert.Contains("Will you be my Valentine?", output);
+        Assert.DoesNotContain("Please enter 1 or 2.", output);
+        Assert.Equal(0, exitCode);
+    }
 }
